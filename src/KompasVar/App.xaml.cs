@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace KompasVar
+{
+    public partial class App : Application
+    {
+    }
+}
