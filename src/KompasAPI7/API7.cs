@@ -251,4 +251,54 @@ namespace KompasAPI7
         [DispId(506)]
         Kompas6Constants3D.ksObj3dTypeEnum ModelObjectType { [DispId(506), MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
+
+    /// <summary>
+    /// Base interface of the API objects; nothing is called through it.
+    /// </summary>
+    [ComImport]
+    [Guid("5C799A83-C0A4-4312-BEB0-21CBD7FF4C13")]
+    [TypeIdentifier]
+    public interface IKompasAPIObject
+    {
+    }
+
+    /// <summary>
+    /// Base interface of the model object collections; nothing is called through it.
+    /// </summary>
+    [ComImport]
+    [Guid("125CB096-639E-479F-98DE-F27FAB23838A")]
+    [TypeIdentifier]
+    public interface IModelObjects : IKompasAPIObject
+    {
+    }
+
+    /// <summary>
+    /// Class interface of a part; it shares the GUID of IPart7.
+    /// </summary>
+    [ComImport]
+    [Guid("FA4A5FDE-A08C-4F5A-8C04-98395BA44307")]
+    [TypeIdentifier]
+    public interface Part7 : IPart7
+    {
+    }
+
+    /// <summary>
+    /// Class interface of a part collection; it shares the GUID of IParts7.
+    /// </summary>
+    [ComImport]
+    [Guid("42F8FCEF-E56F-466C-8814-BEBAC0719AE6")]
+    [TypeIdentifier]
+    public interface Parts7 : IParts7
+    {
+    }
+
+    /// <summary>
+    /// Class interface of a model object; it shares the GUID of IModelObject.
+    /// </summary>
+    [ComImport]
+    [Guid("E37256D4-9021-47AC-8FAF-3713FB2A50C3")]
+    [TypeIdentifier]
+    public interface ModelObject : IModelObject
+    {
+    }
 }

@@ -224,4 +224,24 @@ namespace KompasAPI7
 
     }
 
+    /// <summary>
+    /// Base interface of the documents; nothing is called through it.
+    /// </summary>
+    [global::System.Runtime.InteropServices.TypeIdentifierAttribute]
+    [global::System.Runtime.InteropServices.GuidAttribute("5C6E318D-BD6E-4AFA-8A13-977EAA0845EF")]
+    [global::System.Runtime.InteropServices.ComImportAttribute()]
+    public interface IKompasDocument : IKompasAPIObject
+    {
+    }
+
+    /// <summary>
+    /// Class interface of the selection manager; it shares the GUID of ISelectionManager.
+    /// </summary>
+    [global::System.Runtime.InteropServices.TypeIdentifierAttribute]
+    [global::System.Runtime.InteropServices.GuidAttribute("E6DF688C-5B23-436B-A027-A96BFD5484CC")]
+    [global::System.Runtime.InteropServices.ComImportAttribute()]
+    public interface SelectionManager : ISelectionManager
+    {
+    }
+
 }

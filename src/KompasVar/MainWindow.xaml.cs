@@ -1,4 +1,3 @@
-using Kompas6API5;
 using Kompas6Constants;
 using Kompas6Constants3D;
 using KompasAPI7;
@@ -160,9 +159,9 @@ namespace KompasVar
             dynamic item  = mateConstraints[0];
 
             IFeature7 topPart = part7.Owner;
-            object[] objects = topPart.get_SubFeatures(ksTreeTypeEnum.ksOperTree, true, true);
+            object[] objects = (object[])topPart.get_SubFeatures(ksTreeTypeEnum.ksOperTree, true, true);
 
-            object[] constraints = mateConstraints.get_ObjectConstraints((ModelObject)topPart);
+            object[] constraints = (object[])mateConstraints.get_ObjectConstraints((ModelObject)topPart);
 
             tb2.Text = count.ToString();
         }
