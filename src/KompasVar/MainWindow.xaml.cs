@@ -155,8 +155,7 @@ namespace KompasVar
             IPart7 part7 = ((IKompasDocument3D)((IApplication)Marshal.GetActiveObject("KOMPAS.Application.7")).ActiveDocument).TopPart;
             IMateConstraints3D mateConstraints = part7.MateConstraints;
             int count = mateConstraints.Count;
-            // Indexing at 0 throws when the assembly has no constraints.
-            dynamic item  = mateConstraints[0];
+            dynamic item  = count > 0 ? mateConstraints[0] : null;
 
             IFeature7 topPart = part7.Owner;
             object[] objects = (object[])topPart.get_SubFeatures(ksTreeTypeEnum.ksOperTree, true, true);
@@ -217,10 +216,10 @@ namespace KompasVar
 
             foreach (IMateConstraint3D item in GetArrObject(mateConstraints.get_ObjectConstraints(listParts[0])))
             {
-                // Only BaseObject1's part is compared, so a constraint is kept when the second
-                // selected component appears only as BaseObject2. Constraints found this way are
-                // collected first and deleted in one call after the loop.
-                if (item.BaseObject1.Part.Reference == listParts[1].Reference || item.BaseObject1.Part.Reference == listParts[0].Reference)
+                // Only constraints between the two selected components are taken; those tying the
+                // first one to other components stay. They are collected first and deleted in one
+                // call after the loop.
+                if (item.BaseObject1.Part.Reference == listParts[1].Reference || item.BaseObject2.Part.Reference == listParts[1].Reference)
                     deleteList.Add(item);
             }
             if (deleteList.Count != 0)
@@ -235,9 +234,12 @@ namespace KompasVar
             IMateConstraint3D matec  = mateConstraints.Add(MateConstraintType.mc_Concentric);//добавили ограничение соединения на все
             matec.BaseObject1 = GetCilindricFace(listParts[0].Owner[ksObj3dTypeEnum.o3d_face], new Dictionary<string, string> { { "type", "Cylinder"} });
             matec.BaseObject2 = GetCilindricFace(listParts[1].Owner[ksObj3dTypeEnum.o3d_face], new Dictionary<string, string> { { "type", "Cylinder" } });
-            // Update applies the constraint after both base objects are set; if GetCilindricFace
-            // returned null, a base object is left unset.
-            matec.Update();
+            // Update applies the constraint after both base objects are set; when a part has no
+            // cylindrical face, the constraint is not applied and a message says so.
+            if (matec.BaseObject1 != null && matec.BaseObject2 != null)
+                matec.Update();
+            else
+                MessageBox.Show("Цилиндрическая грань не найдена, сопряжение не добавлено", "Вставка между двумя");
 
             tb2.Text = ((IKompasDocument3D1)activeDocument).MateConstraints.Count.ToString();
 
@@ -245,7 +247,10 @@ namespace KompasVar
             matec = mateConstraints.Add(MateConstraintType.mc_Concentric);//добавили ограничение соединения на все
             matec.BaseObject1 = GetCilindricFace(listParts[0].Owner[ksObj3dTypeEnum.o3d_face], new Dictionary<string, string> { { "type", "Cylinder" } });
             matec.BaseObject2 = GetCilindricFace(newPart.Owner[ksObj3dTypeEnum.o3d_face], new Dictionary<string, string> { { "type", "Cylinder" } });
-            matec.Update();
+            if (matec.BaseObject1 != null && matec.BaseObject2 != null)
+                matec.Update();
+            else
+                MessageBox.Show("Цилиндрическая грань не найдена, сопряжение не добавлено", "Вставка между двумя");
 
             tb2.Text = ((IKompasDocument3D1)activeDocument).MateConstraints.Count.ToString();
 
