@@ -146,8 +146,7 @@ namespace KompasVar
                 stringBuilder.AppendFormat("{0} - {1}{2}", item.Key, item.Value, Environment.NewLine);
             }
             // TrimEnd drops the trailing newline added after the last entry.
-            string text = stringBuilder.ToString().TrimEnd();
-            tb1.Text = text;
+            tb1.Text = stringBuilder.ToString().TrimEnd();
         }
 
         private void btn3_Click(object sender, RoutedEventArgs e)
