@@ -18,8 +18,8 @@ namespace Kompas6Constants3D
         mc_Angle,
         mc_InPlace,
         /// <summary>
-        /// Numbering resumes at 9 after mc_InPlace (8), so the enum has no member for that gap;
-        /// keep the explicit value if members are added above it.
+        /// Numbering resumes at 9 after mc_InPlace (7), so 8 has no member; keep the explicit
+        /// value if members are added above it.
         /// </summary>
         mc_Transmission = 9,
         mc_CamGear,
